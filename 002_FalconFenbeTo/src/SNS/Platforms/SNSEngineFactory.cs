@@ -1,4 +1,3 @@
-using Facebook.Unity;
 using Falcon.FenbeTo.SNS.Interfaces;
 using Falcon.FenbeTo.SNS.Platforms.NativeSNS.GameCenter;
 using Falcon.FenbeTo.SNS.Platforms.NativeSNS.GooglePlay;

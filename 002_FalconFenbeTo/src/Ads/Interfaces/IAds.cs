@@ -1,0 +1,9 @@
+namespace Falcon.FenbeTo.Ads.Interfaces
+{
+    /// <summary>
+    /// An ads platform, as AdsFactory hands it out.
+    /// </summary>
+    public interface IAds
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Falcon.FenbeTo.SNS.Interfaces
+{
+    public interface ISNSRequest
+    {
+    }
+}
