@@ -136,6 +136,10 @@ namespace Falcon.FenbeTo.Analytics.Engines.DNA.Addons.Ubiservices
             this.events = events;
         }
 
+        public void Dispose()
+        {
+        }
+
         public class EventsParms
         {
             internal readonly String storedEvents;
@@ -300,6 +304,11 @@ namespace Falcon.FenbeTo.Analytics.Engines.DNA.Addons.Ubiservices
         public bool isProcessing()
         {
             return false;
+        }
+
+        public bool hasSucceeded()
+        {
+            return result != null;
         }
 
         public String getResult()

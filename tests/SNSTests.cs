@@ -33,10 +33,12 @@ namespace Tests
             authenticator.Logout(null, null, Success, Fail);
 
             leaderboard.ShowLeaderboardUI("board", Success, Fail);
+            leaderboard.SubmitToLeaderboard("board", 10, Success, Fail);
+            authenticator.Login(null, null, null, null, null, null, Success, Fail);
             authenticator.Login(null, null, null, null, null, null, Success, Fail);
             leaderboard.SubmitToLeaderboard("board", 10, Success, Fail);
             leaderboard.SubmitToLeaderboard("", 10, Success, Fail);
-            Assert.Equal(new[] { "fail fail", "success success", "success success", "fail fail" }, results);
+            Assert.Equal(new[] { "success success", "fail fail", "fail fail", "success success", "success success", "success success", "fail fail" }, results);
 
             authenticator.Logout(null, null, Success, Fail);
             Assert.False(Social.localUser.authenticated);
@@ -51,11 +53,12 @@ namespace Tests
             GCSNS gameCenter = new GCSNS();
             string log = Output.Capture(() =>
             {
+                gameCenter.GetLeaderboard.SubmitToLeaderboard("board", 10, Success, Fail);
                 gameCenter.GetAuthenticator.Login(null, null, null, null, null, null, Success, Fail);
                 gameCenter.GetLeaderboard.SubmitToLeaderboard("board", 10, Success, Fail);
                 gameCenter.GetLeaderboard.ShowLeaderboardUI("board", Success, Fail);
             });
-            Assert.Equal(new[] { "success success", "success success" }, results);
+            Assert.Equal(new[] { "fail fail", "success success", "success success" }, results);
             Assert.Contains("[GameCenterPlatform] score 10 on leaderboard board", log);
             Assert.Contains("[GameCenterPlatform] ShowLeaderboardUI board AllTime", log);
         }

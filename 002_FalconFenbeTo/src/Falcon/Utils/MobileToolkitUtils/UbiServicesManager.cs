@@ -121,18 +121,20 @@ namespace Falcon.Utils.MobileToolkitUtils
 				createSessionResult.Dispose();
 				
 				credentials.Dispose();
+				sessionConfig.Dispose();
 				
 				config.Dispose();
 			}
 			else
 			{
 				Debug.Log("[UbiservicesManager][Init] Error while configuring SDK");
+				config.Dispose();
 			}
 		}
 		
 		/// <summary>
 		/// Needs a created facade. The stored events go into popUnsentEvents, and its result
-		/// replaces the stored value.
+		/// replaces the stored value when the pop succeeds.
 		/// </summary>
 		System.Collections.IEnumerator SaveUnsentEventsImpl()
 		{
@@ -141,6 +143,8 @@ namespace Falcon.Utils.MobileToolkitUtils
 			while (poppedEvents.isProcessing())
 				yield return null; // loop until job is done
 			
+			if (!poppedEvents.hasSucceeded())
+				yield break;
 			string unsent = poppedEvents.getResult().getUtf8();
 
 			PlayerPrefs.SetString(_PLAYER_PREF_UNSENT_EVENT_, unsent);

@@ -19,7 +19,7 @@ namespace Falcon.FenbeTo.SNS.Platforms.NativeSNS
                         ResultsDelegate<ResultsJson> successFunction,
                         ResultsDelegate<ResultsJson> failFunction)
         {
-			// If the user is already authenticated, neither callback is invoked.
+			// An already authenticated user is reported as a success at once.
 			if (!UnityEngine.Social.localUser.authenticated)
 			{
 				UnityEngine.Social.localUser.Authenticate((bool success) =>
@@ -36,14 +36,19 @@ namespace Falcon.FenbeTo.SNS.Platforms.NativeSNS
 					}
 				});
 			}
+			else
+			{
+				HandleResult("success", successFunction, failFunction);
+			}
         }
 
         /**
-         * Signs the user out of Google Play Games.
+         * Signs the user out of Google Play Games and reports a success.
          */
         public void Logout(string access_token, Uri redirectURL, ResultsDelegate<ResultsJson> successFunction, ResultsDelegate<ResultsJson> failFunction)
         {
 			GooglePlayGames.PlayGamesPlatform.Instance.SignOut();
+			HandleResult("success", successFunction, failFunction);
         }
         
         /// <summary>

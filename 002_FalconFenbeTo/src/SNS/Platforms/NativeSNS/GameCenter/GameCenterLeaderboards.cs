@@ -16,8 +16,7 @@ namespace Falcon.FenbeTo.SNS.Platforms.NativeSNS.GameCenter
         }
 
         /// <summary>
-        /// The outcome comes from the ReportScore callback. When unauthenticated, only a log line
-        /// is written and no callback runs.
+        /// The outcome comes from the ReportScore callback. When unauthenticated, it fails at once.
         /// </summary>
         public void SubmitToLeaderboard(string leaderboardId, int score, ResultsDelegate<ResultsJson> successFunction, ResultsDelegate<ResultsJson> failFunction)
         {
@@ -40,6 +39,7 @@ namespace Falcon.FenbeTo.SNS.Platforms.NativeSNS.GameCenter
             else
             {
                 Debug.Log("[SNS] user is not authenticated");
+                HandleResult("fail", successFunction, failFunction);
             }
         }
 

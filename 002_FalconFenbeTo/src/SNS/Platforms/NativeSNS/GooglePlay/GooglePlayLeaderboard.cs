@@ -50,8 +50,8 @@ namespace Falcon.FenbeTo.SNS.Platforms.NativeSNS.GooglePlay
 			}
 			else
 			{
-				// When unauthenticated, neither callback runs here, unlike ShowLeaderboardUI.
 				Debug.Log("[SNS] user is not authenticated");
+				HandleResult("fail", successFunction, failFunction);
 			}
         }
 
