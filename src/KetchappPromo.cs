@@ -4,10 +4,6 @@ public class KetchappPromo
 {
   private static int showCount;
 
-  public KetchappPromo()
-  {
-  }
-
   public static void RequestKetchappPromo()
   {
     // The count is static, so the promotion is requested at most once per app process; every later

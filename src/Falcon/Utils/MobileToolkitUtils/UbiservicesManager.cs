@@ -36,8 +36,8 @@ namespace Falcon.Utils.MobileToolkitUtils
 			{
 				// Outside the editor the native library is loaded through java.lang.Runtime before
 				// initializeSdk runs.
-				AndroidJavaClass Runtime  = new AndroidJavaClass("java.lang.Runtime");
-				AndroidJavaObject runtime = Runtime.CallStatic<AndroidJavaObject>("getRuntime");
+				AndroidJavaClass runtimeClass = new AndroidJavaClass("java.lang.Runtime");
+				AndroidJavaObject runtime = runtimeClass.CallStatic<AndroidJavaObject>("getRuntime");
 				runtime.Call("loadLibrary", "ubiservices");
 			}
 			//initialize the SDK
@@ -64,13 +64,12 @@ namespace Falcon.Utils.MobileToolkitUtils
 		System.Collections.IEnumerator InitCoroutine(string id, string buildId, bool useUat, string gameVersion, string startEvent)
 		{
 			Debug.Log("[UbiservicesManager][InitCoroutine] start");
-			Ubiservices.Json event2 = new Ubiservices.Json(startEvent);
 
 			Ubiservices.GameConfig config = new Ubiservices.GameConfig(
 				new Ubiservices.ApplicationId(id),              // app_id
 				new Ubiservices.String(buildId),                // build_id of your game
 				new Ubiservices.String(gameVersion),            // version of your game.
-				event2
+				new Ubiservices.Json(startEvent)
 				);
 			
 			// UAT unless useUat is false. The same environment is used to read the token and to
@@ -145,9 +144,8 @@ namespace Falcon.Utils.MobileToolkitUtils
 			
 			if (!poppedEvents.hasSucceeded())
 				yield break;
-			string unsent = poppedEvents.getResult().getUtf8();
 
-			PlayerPrefs.SetString(_PLAYER_PREF_UNSENT_EVENT_, unsent);
+			PlayerPrefs.SetString(_PLAYER_PREF_UNSENT_EVENT_, poppedEvents.getResult().getUtf8());
 			PlayerPrefs.Save();
 		}
 		

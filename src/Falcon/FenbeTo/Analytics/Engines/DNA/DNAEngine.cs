@@ -9,12 +9,11 @@ namespace Falcon.FenbeTo.Analytics.Engines.DNA
         private Addons.DNA dna;
 
         /// <summary>
-        /// The field is always null here, so every engine builds its own DNA; the check never
-        /// skips.
+        /// Every engine builds its own DNA.
         /// </summary>
         public DNAEngine()
         {
-            if (dna == null) dna = new Addons.DNA();
+            dna = new Addons.DNA();
         }
 
         public void LogEvent(string eventName, object properties)

@@ -23,15 +23,15 @@ namespace Falcon.FenbeTo.Analytics.Engines.DNA.Addons
         public void StartTimedEvent(string eventName, object properties = null)
         {
             // The event name is passed as both of the first two arguments.
-            var eventstarted = new EventInfoContextStart(new String(eventName), new String(eventName), new String(properties != null ? properties.ToString() : "{}"));
-            var result = GetClient.pushEvent(eventstarted);
+            var eventStarted = new EventInfoContextStart(new String(eventName), new String(eventName), new String(properties != null ? properties.ToString() : "{}"));
+            var result = GetClient.pushEvent(eventStarted);
             Debug.Log("[DNA]event " + result);
         }
 
         public void StopTimedEvent(string eventName, object properties = null)
         {
-            var eventstarted = new EventInfoContextStop(new String(eventName), new String(eventName), new String(properties != null ? properties.ToString() : "{}"));
-            var result = GetClient.pushEvent(eventstarted);
+            var eventStopped = new EventInfoContextStop(new String(eventName), new String(eventName), new String(properties != null ? properties.ToString() : "{}"));
+            var result = GetClient.pushEvent(eventStopped);
             Debug.Log("[DNA]event " + result);
         }
 
@@ -65,8 +65,7 @@ namespace Falcon.FenbeTo.Analytics.Engines.DNA.Addons
         {
             get
             {
-                EventClient result = GetFacade.getEventClient();
-                return result;
+                return GetFacade.getEventClient();
             }
         }
 
